@@ -35,9 +35,7 @@ public class PlayerController : MonoBehaviour
 
 		if (vertical > 0f)
 		{
-			// Starting from 2, this gives about 40 frames of gravity-free rise, so jump height
-			// depends on frame rate.
-			vertical -= 0.05f;
+			vertical -= 3f * Time.smoothDeltaTime;
 			rigid.gravityScale = 0f;
 		}
 		else
