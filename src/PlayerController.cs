@@ -60,12 +60,10 @@ public class PlayerController : MonoBehaviour
 			vertical = 2f;
 		}
 
-		if (rightDetector.IsTriggered())
+		if (acceptInput && rightDetector.IsTriggered())
 		{
 			acceptInput = false;
 			rigid.AddForce(new Vector2(-2000f, 2000f));
-			// Runs every physics step while touching, so each step adds force and queues another
-			// re-enable.
 			Invoke("ReEnableInput", 1f);
 		}
 	}
